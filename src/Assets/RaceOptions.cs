@@ -1,0 +1,225 @@
+using System;
+using UnityEngine;
+using UnityStandardAssets.Effects;
+using UnityScript.Lang;
+
+[Serializable]
+[ExecuteInEditMode]
+public class RaceOptions : MonoBehaviour
+{
+	public GUISkin gameSkin;
+	public GUISkin guiSkin2;
+	public SceneSelect sceneSelect;
+	
+	int toolbarInt;
+	String[] toolbarStrings = new String[] {"D", "C", "B", "A"};
+	
+	int difficultyPrefs;
+	
+	
+	
+	
+	int opponentsInt;
+	String[] opponentsStrings = new String[] {"1", "3", "5", "7"};
+	
+	int opponentsPrefs;
+	
+	
+	
+	
+	int lapsInt;
+	String[] lapsStrings = new String[] {"2", "4", "6", "8", "10"};
+	
+	int lapsPrefs;
+	
+	public virtual void  Start (){
+		difficultyPrefs = PlayerPrefs.GetInt("difficultyPrefs", (int)(0));
+		if (difficultyPrefs == 0)
+		{
+			toolbarInt = 0;
+		}
+		
+		if (difficultyPrefs == 1)
+		{
+			toolbarInt = 1;
+		}
+		
+		if (difficultyPrefs == 2)
+		{
+			toolbarInt = 2;
+		}
+		
+		if (difficultyPrefs == 3)
+		{
+			toolbarInt = 3;
+		}
+		
+		
+		
+		
+		
+		opponentsPrefs = PlayerPrefs.GetInt("opponentsPrefs", (int)(1));
+		if (opponentsPrefs == 0)
+		{
+			opponentsInt = 0;
+		}
+		
+		if (opponentsPrefs == 1)
+		{
+			opponentsInt = 1;
+		}
+		
+		if (opponentsPrefs == 2)
+		{
+			opponentsInt = 2;
+		}
+		
+		if (opponentsPrefs == 3)
+		{
+			opponentsInt = 3;
+		}
+		
+		
+		
+		
+		
+		lapsPrefs = PlayerPrefs.GetInt("lapsPrefs", (int)(0));
+		if (lapsPrefs == 0)
+		{
+			lapsInt = 0;
+		}
+		
+		if (lapsPrefs == 1)
+		{
+			lapsInt = 1;
+		}
+		
+		if (lapsPrefs == 2)
+		{
+			lapsInt = 2;
+		}
+		
+		if (lapsPrefs == 3)
+		{
+			lapsInt = 3;
+		}
+		
+		if (lapsPrefs == 4)
+		{
+			lapsInt = 4;
+		}
+		
+		
+	}
+	
+	public virtual void  OnGUI (){
+		GUI.skin = guiSkin2;
+		
+		GUI.Label(new Rect(Screen.width / 2 - 240, Screen.height / 2 - 150, 110, 60), "CARS CLASS");
+		toolbarInt = GUI.Toolbar(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 150, 300, 30), toolbarInt, toolbarStrings);
+		if (GUI.changed)
+		{
+			if (toolbarInt == 0)
+			{
+				PlayerPrefs.SetInt("difficultyPrefs", (int)(0));
+			}
+			
+			if (toolbarInt == 1)
+			{
+				PlayerPrefs.SetInt("difficultyPrefs", (int)(1));
+			}
+			
+			if (toolbarInt == 2)
+			{
+				PlayerPrefs.SetInt("difficultyPrefs", (int)(2));
+			}
+			
+			if (toolbarInt == 3)
+			{
+				PlayerPrefs.SetInt("difficultyPrefs", (int)(3));
+			}
+			
+			
+		}
+		
+		
+		
+		
+		
+		GUI.Label(new Rect(Screen.width / 2 - 240, Screen.height / 2 - 90, 110, 60), "OPPONENTS");
+		opponentsInt = GUI.Toolbar(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 90, 300, 30), opponentsInt, opponentsStrings);
+		if (GUI.changed)
+		{
+			if (opponentsInt == 0)
+			{
+				PlayerPrefs.SetInt("opponentsPrefs", (int)(0));
+			}
+			
+			if (opponentsInt == 1)
+			{
+				PlayerPrefs.SetInt("opponentsPrefs", (int)(1));
+			}
+			
+			if (opponentsInt == 2)
+			{
+				PlayerPrefs.SetInt("opponentsPrefs", (int)(2));
+			}
+			
+			if (opponentsInt == 3)
+			{
+				PlayerPrefs.SetInt("opponentsPrefs", (int)(3));
+			}
+			
+			
+		}
+		
+		
+		
+		GUI.Label(new Rect(Screen.width / 2 - 240, Screen.height / 2 - 30, 110, 60), "LAPS");
+		lapsInt = GUI.Toolbar(new Rect(Screen.width / 2 - 100, Screen.height / 2 - 30, 300, 30), lapsInt, lapsStrings);
+		if (GUI.changed)
+		{
+			if (lapsInt == 0)
+			{
+				PlayerPrefs.SetInt("lapsPrefs", (int)(0));
+			}
+			
+			if (lapsInt == 1)
+			{
+				PlayerPrefs.SetInt("lapsPrefs", (int)(1));
+			}
+			
+			if (lapsInt == 2)
+			{
+				PlayerPrefs.SetInt("lapsPrefs", (int)(2));
+			}
+			
+			if (lapsInt == 3)
+			{
+				PlayerPrefs.SetInt("lapsPrefs", (int)(3));
+			}
+			
+			if (lapsInt == 4)
+			{
+				PlayerPrefs.SetInt("lapsPrefs", (int)(4));
+			}
+			
+			
+		}
+		
+		
+		if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 90, 200, 40), "MORE GAMES"))
+		{
+			Application.OpenURL("http://www.studio-games.example/");
+		}
+		
+		
+		GUI.skin = gameSkin;
+		if (GUI.Button(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 30, 200, 40), "RACE"))
+		{
+			PlayerPrefs.SetString("raceModePref", "Race");
+			enabled = false;
+			sceneSelect.enabled = true;
+		}
+	}
+}
