@@ -5,6 +5,8 @@ using UnityEngine;
 using UnityStandardAssets.Effects;
 using UnityScript.Lang;
 
+public enum Orientation { Horizontal, Vertical }
+
 [Serializable]
 public class GridMove : MonoBehaviour
 {
