@@ -18,14 +18,19 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text) => Hit(Draw("Button", position, "'" + text + "'")) != null;
 
+		// Drawn with the segment that this frame's click chose, as Unity's repaint after the click shows it.
 		public static int Toolbar(Rect position, int selected, string[] texts)
 		{
-			position = Draw("Toolbar", position, string.Join("|", texts.Select((text, i) => i == selected ? "[" + text + "]" : text)));
-			Vector2? at = Hit(position);
-			if (at == null) return selected;
-			int clicked = (int)((at.Value.x - position.x) * texts.Length / position.width);
-			changed |= clicked != selected;
-			return clicked;
+			Rect onScreen = OnScreen(position);
+			Vector2? at = Hit(onScreen);
+			if (at != null)
+			{
+				int clicked = (int)((at.Value.x - onScreen.x) * texts.Length / onScreen.width);
+				changed |= clicked != selected;
+				selected = clicked;
+			}
+			Draw("Toolbar", position, string.Join("|", texts.Select((text, i) => i == selected ? "[" + text + "]" : text)));
+			return selected;
 		}
 
 		public static void Label(Rect position, string text) => Draw("Label", position, text);
@@ -41,10 +46,11 @@ namespace UnityEngine
 			return clientRect;
 		}
 
+		static Rect OnScreen(Rect position) => new Rect(position.x + windowCorner.x, position.y + windowCorner.y, position.width, position.height);
+
 		static Rect Draw(string kind, Rect position, string caption)
 		{
-			position.x += windowCorner.x;
-			position.y += windowCorner.y;
+			position = OnScreen(position);
 			lines.Add(kind + " " + caption + " " + position);
 			return position;
 		}
