@@ -93,6 +93,7 @@ public class ShowroomTests
 	public void PaintIsKeptUnderTheClassNameAndShownAgain()
 	{
 		MenuScene scene = Showroom();
+		Assert.Equal(Color.red, scene.cars1[0].transform.renderer.material.color);
 		Engine.Frame(new Vector2(300, 495));
 		Assert.Equal(Color.blue, scene.cars1[0].transform.renderer.material.color);
 		Assert.Equal(1, PlayerPrefs.values["CarColorFORD_GT"]);
@@ -100,7 +101,7 @@ public class ShowroomTests
 		Engine.Frame(new Vector2(550, 495));
 		Assert.Equal("CHROME", scene.cars1[12].transform.renderer.material.name);
 		Assert.Equal(2, PlayerPrefs.values["ChangeCarMatRebel"]);
-		Showroom();
+		Assert.Equal(Color.blue, Showroom().cars1[0].transform.renderer.material.color);
 		Assert.Contains("Toolbar RED|[BLUE]|YELLOW|WHITE|BLACK (200, 480, 400, 30)", GUI.lines);
 	}
 }

@@ -14,6 +14,7 @@ public class CarColor : MonoBehaviour
 	public virtual void OnEnable()
 	{
 		colorInt = PlayerPrefs.GetInt(GetType().Name, 0);
+		Paint(colorInt);
 	}
 
 	//* OnGUI
