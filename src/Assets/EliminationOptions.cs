@@ -26,7 +26,7 @@ public class EliminationOptions : MonoBehaviour
 	
 	
 	public virtual void  Start (){
-		difficultyPrefs = PlayerPrefs.GetInt("difficultyPrefs", (int)(0));
+		difficultyPrefs = PlayerPrefs.GetInt("difficultyPrefs", 0);
 		if (difficultyPrefs == 0)
 		{
 			toolbarInt = 0;
@@ -51,7 +51,7 @@ public class EliminationOptions : MonoBehaviour
 		
 		
 		
-		opponentsPrefs = PlayerPrefs.GetInt("opponentsPrefs", (int)(1));
+		opponentsPrefs = PlayerPrefs.GetInt("opponentsPrefs", 1);
 		if (opponentsPrefs == 0)
 		{
 			opponentsInt = 0;
@@ -99,22 +99,22 @@ public class EliminationOptions : MonoBehaviour
 		{
 			if (toolbarInt == 0)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(0));
+				PlayerPrefs.SetInt("difficultyPrefs", 0);
 			}
 			
 			if (toolbarInt == 1)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(1));
+				PlayerPrefs.SetInt("difficultyPrefs", 1);
 			}
 			
 			if (toolbarInt == 2)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(2));
+				PlayerPrefs.SetInt("difficultyPrefs", 2);
 			}
 			
 			if (toolbarInt == 3)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(3));
+				PlayerPrefs.SetInt("difficultyPrefs", 3);
 			}
 			
 			
@@ -130,22 +130,22 @@ public class EliminationOptions : MonoBehaviour
 		{
 			if (opponentsInt == 0)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(0));
+				PlayerPrefs.SetInt("opponentsPrefs", 0);
 			}
 			
 			if (opponentsInt == 1)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(1));
+				PlayerPrefs.SetInt("opponentsPrefs", 1);
 			}
 			
 			if (opponentsInt == 2)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(2));
+				PlayerPrefs.SetInt("opponentsPrefs", 2);
 			}
 			
 			if (opponentsInt == 3)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(3));
+				PlayerPrefs.SetInt("opponentsPrefs", 3);
 			}
 			
 			

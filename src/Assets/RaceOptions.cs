@@ -33,7 +33,7 @@ public class RaceOptions : MonoBehaviour
 	int lapsPrefs;
 	
 	public virtual void  Start (){
-		difficultyPrefs = PlayerPrefs.GetInt("difficultyPrefs", (int)(0));
+		difficultyPrefs = PlayerPrefs.GetInt("difficultyPrefs", 0);
 		if (difficultyPrefs == 0)
 		{
 			toolbarInt = 0;
@@ -58,7 +58,7 @@ public class RaceOptions : MonoBehaviour
 		
 		
 		
-		opponentsPrefs = PlayerPrefs.GetInt("opponentsPrefs", (int)(1));
+		opponentsPrefs = PlayerPrefs.GetInt("opponentsPrefs", 1);
 		if (opponentsPrefs == 0)
 		{
 			opponentsInt = 0;
@@ -83,7 +83,7 @@ public class RaceOptions : MonoBehaviour
 		
 		
 		
-		lapsPrefs = PlayerPrefs.GetInt("lapsPrefs", (int)(0));
+		lapsPrefs = PlayerPrefs.GetInt("lapsPrefs", 0);
 		if (lapsPrefs == 0)
 		{
 			lapsInt = 0;
@@ -121,22 +121,22 @@ public class RaceOptions : MonoBehaviour
 		{
 			if (toolbarInt == 0)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(0));
+				PlayerPrefs.SetInt("difficultyPrefs", 0);
 			}
 			
 			if (toolbarInt == 1)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(1));
+				PlayerPrefs.SetInt("difficultyPrefs", 1);
 			}
 			
 			if (toolbarInt == 2)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(2));
+				PlayerPrefs.SetInt("difficultyPrefs", 2);
 			}
 			
 			if (toolbarInt == 3)
 			{
-				PlayerPrefs.SetInt("difficultyPrefs", (int)(3));
+				PlayerPrefs.SetInt("difficultyPrefs", 3);
 			}
 			
 			
@@ -152,22 +152,22 @@ public class RaceOptions : MonoBehaviour
 		{
 			if (opponentsInt == 0)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(0));
+				PlayerPrefs.SetInt("opponentsPrefs", 0);
 			}
 			
 			if (opponentsInt == 1)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(1));
+				PlayerPrefs.SetInt("opponentsPrefs", 1);
 			}
 			
 			if (opponentsInt == 2)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(2));
+				PlayerPrefs.SetInt("opponentsPrefs", 2);
 			}
 			
 			if (opponentsInt == 3)
 			{
-				PlayerPrefs.SetInt("opponentsPrefs", (int)(3));
+				PlayerPrefs.SetInt("opponentsPrefs", 3);
 			}
 			
 			
@@ -181,27 +181,27 @@ public class RaceOptions : MonoBehaviour
 		{
 			if (lapsInt == 0)
 			{
-				PlayerPrefs.SetInt("lapsPrefs", (int)(0));
+				PlayerPrefs.SetInt("lapsPrefs", 0);
 			}
 			
 			if (lapsInt == 1)
 			{
-				PlayerPrefs.SetInt("lapsPrefs", (int)(1));
+				PlayerPrefs.SetInt("lapsPrefs", 1);
 			}
 			
 			if (lapsInt == 2)
 			{
-				PlayerPrefs.SetInt("lapsPrefs", (int)(2));
+				PlayerPrefs.SetInt("lapsPrefs", 2);
 			}
 			
 			if (lapsInt == 3)
 			{
-				PlayerPrefs.SetInt("lapsPrefs", (int)(3));
+				PlayerPrefs.SetInt("lapsPrefs", 3);
 			}
 			
 			if (lapsInt == 4)
 			{
-				PlayerPrefs.SetInt("lapsPrefs", (int)(4));
+				PlayerPrefs.SetInt("lapsPrefs", 4);
 			}
 			
 			
