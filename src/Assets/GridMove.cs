@@ -20,7 +20,6 @@ public class GridMove : MonoBehaviour
 	
 	public IEnumerator Start ()
 	{
-		var TARGET = transform;
 		var startPosition = default(Vector3);
 		var endPosition = default(Vector3);
         var t = default(float);
@@ -36,13 +35,13 @@ public class GridMove : MonoBehaviour
 				yield return null;
 			}
 			transform.forward = Vector3.Normalize(new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical")));
-			startPosition = TARGET.position;
-			endPosition = gridOrientation != Orientation.Horizontal ? new Vector3(Mathf.Round(TARGET.position.x), Mathf.Round(TARGET.position.y), 0) + new Vector3(Math.Sign(input.x) * gridSize, Math.Sign(input.y) * gridSize, 0) : new Vector3(Mathf.Round(TARGET.position.x), 0, Mathf.Round(TARGET.position.z)) + new Vector3(Math.Sign(input.x) * gridSize, 0, Math.Sign(input.y) * gridSize);
+			startPosition = transform.position;
+			endPosition = gridOrientation != Orientation.Horizontal ? new Vector3(Mathf.Round(transform.position.x), Mathf.Round(transform.position.y), 0) + new Vector3(Math.Sign(input.x) * gridSize, Math.Sign(input.y) * gridSize, 0) : new Vector3(Mathf.Round(transform.position.x), 0, Mathf.Round(transform.position.z)) + new Vector3(Math.Sign(input.x) * gridSize, 0, Math.Sign(input.y) * gridSize);
 			t = tx;
 			while (t < 1)
 			{
 				t += Time.deltaTime * (moveSpeed / gridSize) * (correctDiagonalSpeed && input.x != 0 && input.y != 0 ? 0.7071f : 1);
-				TARGET.position = Vector3.Lerp(startPosition, endPosition, t);
+				transform.position = Vector3.Lerp(startPosition, endPosition, t);
 				yield return null;
 			}
 			tx = t - 1f;
