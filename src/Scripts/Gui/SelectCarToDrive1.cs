@@ -309,7 +309,7 @@ public class SelectCarToDrive1 : MonoBehaviour
 			Quaternion newRot = Quaternion.LookRotation(target.position - myTransform.position);
 			myTransform.rotation = Quaternion.Slerp(myTransform.rotation,newRot,Time.deltaTime * damping);
 		}
-		StartCoroutine(orbitCamController.MoveFromToPosition(myTransform.position,new Vector3(currentCamPos,1.8f,0 - 5),3));
+		StartCoroutine(orbitCamController.MoveFromToPosition(myTransform.position,new Vector3(currentCamPos,1.8f,-5),3));
 		if (Input.GetKeyUp(KeyCode.RightArrow))
 		{
 			SmoothLookAtNextCar();
